@@ -81,12 +81,12 @@ public class MovePlayer : MonoBehaviour
 
         if (mirarD == false && movimiento > 0)
         {
-            Flip();
+            FlipDerecha();
         }
         else if (mirarD == true && movimiento < 0)
         {
 
-            Flip2();
+            FlipIzquierda();
         }
 
         
@@ -96,14 +96,14 @@ public class MovePlayer : MonoBehaviour
 
     /*Flipear o reflejar el sprite*/
 
-    private void Flip()
+    private void FlipDerecha()
     {
         mirarD = !mirarD;
         Vector3 Escala = transform.localScale;
         Escala.x = 1f;
         transform.localScale = Escala;
     }
-    private void Flip2()
+    private void FlipIzquierda()
     {
         mirarD = !mirarD;
         Vector3 Escala = transform.localScale;
