@@ -92,6 +92,6 @@ public class MonoBehaviour : Component
 
 public static class Physics2D
 {
-    public static List<Collider2D> ground = new();
+    public static List<Collider2D> ground;
     public static bool OverlapCircle(Vector3 point, float radius, LayerMask mask) => ground.Any(c => c.Overlaps(point, radius));
 }
